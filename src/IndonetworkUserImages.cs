@@ -1,0 +1,50 @@
+/*
+ * Holds one image record as four plain get/set properties over private fields. Nothing is checked
+ * or converted, so a value is read back exactly as it was assigned.
+ */
+using System.Diagnostics;
+
+namespace Obsalin
+{
+    public class IndonetworkUserImages
+    {
+        /// <summary>
+        /// Backing fields are hidden from debugger windows, so an inspected instance shows only its
+        /// properties.
+        /// </summary>
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _externalId;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _height;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private long _id;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _url;
+
+        /// <summary>
+        /// Ext Id
+        /// </summary>
+        public string external_id { get => _externalId; set => _externalId = value; }
+        /// <summary>
+        /// Height
+        /// </summary>
+        public int height { get => _height; set => _height = value; }
+        /// <summary>
+        /// Id
+        /// </summary>
+        public long id { get => _id; set => _id = value; }
+        /// <summary>
+        /// Image Url
+        /// </summary>
+        public string url { get => _url; set => _url = value; }
+        /// <summary>
+        /// Leaves external_id and url null, and height and id zero, until they are set.
+        /// </summary>
+        public IndonetworkUserImages()
+        {
+        }
+    }
+}
