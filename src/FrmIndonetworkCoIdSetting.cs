@@ -5,6 +5,7 @@ using Object = System.Object;
 using System.Linq;
 using Newtonsoft.Json;
 using Sunny.UI;
+using Z.ExtensionMethods;
 using AngleSharp.Html.Parser;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
