@@ -15,7 +15,7 @@ namespace Obsalin
         public string NextPage { get; set; } = "Next page";
         public string GetDetail { get; set; } = "Get detail";
         public string Seconds { get; set; } = "seconds";
-        public string FilterBlockedUrls { get; set; } = "Blocked URLs (separated by ,)";
+        public string FilterBlockedUrls { get; set; } = "Blocked URLs";
         public string ResetDefault { get; set; } = "Reset to default";
         public string PhoneInitial { get; set; } = "Phone initial";
     }
