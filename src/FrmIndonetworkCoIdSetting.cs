@@ -82,6 +82,8 @@ namespace Obsalin
                 if (StringHelper.Right(this.FilterUrls.Text, 1) == "|") this.FilterUrls.Text = StringHelper.Left(this.FilterUrls.Text, this.FilterUrls.Text.Length - 1);
                 // 
                 i = 3;
+                // every interval must be a number before anything is saved
+                foreach (var t in new[] { this.IntervalListMin, this.IntervalListMax, this.IntervalNextPageMin, this.IntervalNextPageMax, this.IntervalDetailMin, this.IntervalDetailMax }) Convert.ToInt32(t.Text);
                 Session.Cfg.Username = this.Username.Text;
                 Session.Cfg.Password = this.Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = this.IsSaveOnlyHasPhone.Checked;
@@ -97,6 +99,9 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug(string.Format("{0}: {1}", i, ex.Message), "FrmIndonetwork() btnOK_Click");
+                // keep the dialog open and tell the user
+                this.DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         // event handler FilterPhoneInitial.TextChanged

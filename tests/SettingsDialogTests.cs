@@ -124,7 +124,13 @@ public class SettingsDialogTests : IDisposable
     public void Ok_WithIntervalNotANumber_ReportsStepAndThrowsNothing()
     {
         Get<TextBox>("IntervalDetailMin").Text = "abc";
-        Assert.StartsWith("3: ", ClickOk());
+        using (var timer = new Timer { Interval = 50 })
+        {
+            // closes the warning
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { timer.Stop(); f.Close(); return; } };
+            timer.Start();
+            Assert.StartsWith("3: ", ClickOk());
+        }
         Assert.Equal(3, session.Cfg.IntervalDetailMin);
     }
 }
