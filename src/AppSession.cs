@@ -235,8 +235,7 @@ namespace Obsalin
             Name = name;
             LastProcess = "";
             SearchKeyword = "";
-            string encodedCategory = "";
-            Category = global::Module1.SERT(encodedCategory, 812682708);
+            Category = Module1.SERT("", 812682708);
             TargetLimit = 10;
             IsDebug = false;
             IsLoadImage = false;

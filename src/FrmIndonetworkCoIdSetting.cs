@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Object = System.Object;
 using System.Linq;
 using Newtonsoft.Json;
 using Sunny.UI;
