@@ -1,17 +1,9 @@
-/*
- * Holds one showroom's postal address and coordinates as eight string properties. Each is a plain
- * get/set over a private field, with no validation, trimming or conversion.
- */
 using System.Diagnostics;
 
 namespace Obsalin
 {
     public class IndonetworkShowroomAddress
     {
-        /// <summary>
-        /// Backing fields are hidden from debugger windows, so only the properties show when an
-        /// instance is inspected.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _pincode;
 
@@ -30,11 +22,6 @@ namespace Obsalin
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _state;
 
-        /// <summary>
-        /// Coordinates are kept as strings, so nothing here checks that they are numeric or in
-        /// range. A caller that needs numbers must parse them and handle empty or malformed text
-        /// itself.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _latitude;
 
@@ -73,12 +60,5 @@ namespace Obsalin
         /// Longitude
         /// </summary>
         public string longitude { get => _longitude; set => _longitude = value; }
-        /// <summary>
-        /// Leaves all eight fields null until they are set, so any property can read as null on an
-        /// instance that was never filled.
-        /// </summary>
-        public IndonetworkShowroomAddress()
-        {
-        }
     }
 }

@@ -1,17 +1,9 @@
-/*
- * Holds one image record as four plain get/set properties over private fields. Nothing is checked
- * or converted, so a value is read back exactly as it was assigned.
- */
 using System.Diagnostics;
 
 namespace Obsalin
 {
     public class IndonetworkUserImages
     {
-        /// <summary>
-        /// Backing fields are hidden from debugger windows, so an inspected instance shows only its
-        /// properties.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _externalId;
 
@@ -40,11 +32,5 @@ namespace Obsalin
         /// Image Url
         /// </summary>
         public string url { get => _url; set => _url = value; }
-        /// <summary>
-        /// Leaves external_id and url null, and height and id zero, until they are set.
-        /// </summary>
-        public IndonetworkUserImages()
-        {
-        }
     }
 }
